@@ -252,7 +252,7 @@ namespace WelviLio
 		/// A function that decrypts the opened file with the registery key matching this computer and loads it into the viewer.
 		/// </summary>
 		/// <returns>Boolean True if the file satisfies our criteria and False if otherwise.</returns>
-		private bool OpenFile()
+		internal bool OpenFile()
 		{
 			RegistryKey reg = Registry.CurrentUser.OpenSubKey("Software\\NewTActivation");
 			if (reg != null)
@@ -490,7 +490,7 @@ namespace WelviLio
 				byte[] salt2 = encoding.GetBytes(salt);
 				FileStream fsCrypt = new FileStream(outFile, FileMode.Append);
 				RijndaelManaged RMCrypto = new RijndaelManaged();
-				CryptoStream cs = new CryptoStream(fsCrypt, RMCrypto.CreateEncryptor(salt2, salt2), CryptoStreamMode.Write);
+				CryptoStream cs = new CryptoStream(fsCrypt, RMCrypto.CreateEncryptor(new SHA256Managed().ComputeHash(salt2), new MD5CryptoServiceProvider().ComputeHash(salt2)), CryptoStreamMode.Write);
 
 				MemoryStream ms = new MemoryStream();
 				_doc.Save(ms, pdftron.SDF.SDFDoc.SaveOptions.e_remove_unused);
@@ -762,8 +762,8 @@ namespace WelviLio
 				else if (zoomType == "Fit Width")  //Zoom so width of one page fits the width of the PdfViewCtrl
 					pdfViewCtrl1.SetPageViewMode(pdftron.PDF.PDFViewCtrl.PageViewMode.e_fit_width);	//1
 
-				else if (zoomType == "Zoom x%")  //User-definable zoom level
-					TSCBzoomin.Text = pdfViewCtrl1.GetZoom().ToString() + "%";
+				else if (zoomType == "Zoom x%")  //User-definable zoom level, shown once the selection has set the text
+					BeginInvoke(new MethodInvoker(delegate () { TSCBzoomin.Text = ((int)(pdfViewCtrl1.GetZoom() * 100)).ToString() + "%"; }));
 
 				else
 				{

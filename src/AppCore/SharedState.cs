@@ -1,0 +1,17 @@
+using System.IO;
+
+namespace AppCore
+{
+	///<summary>
+	/// Holds the state that the forms and the license code share
+	///</summary>
+	internal static class SharedState
+	{
+		internal static string PayloadPath;
+		internal static string StatusText;
+		internal static string UserName;
+		internal static string LicenseKey;
+		internal static string ProductCode;
+		internal static MemoryStream DecryptedBuffer = new MemoryStream();
+	}
+}
