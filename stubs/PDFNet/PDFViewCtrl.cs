@@ -121,7 +121,7 @@ namespace pdftron.PDF
 			if (doc == null)
 				return;
 			string line = string.Format("Page {0} of {1}   Zoom {2}%   {3}   {4}", currentPage, doc.GetPageCount(),
-				Math.Round(zoom * 100), presentationMode, toolMode);
+				(int)(zoom * 100), presentationMode, toolMode);
 			e.Graphics.DrawString(line, Font, Brushes.Black, 8, 8);
 		}
 	}
