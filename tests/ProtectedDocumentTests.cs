@@ -36,7 +36,7 @@ public class ProtectedDocumentTests
 		{
 			string folder = TempFolder();
 			LoadDocument(form, MakePdf(1), folder);
-			form.TSBsave_Click(null, null);
+			Answering(DialogResult.OK, () => form.TSBsave_Click(null, null));
 			Assert.True((bool)Call(form, "ReadingTheIssueFile"));
 
 			SharedState.PayloadPath = Path.Combine(folder, "plain.pdf");
