@@ -16,7 +16,9 @@ public class ProtectedDocumentTests
 		using (Form1 form = ShowForm1())
 		{
 			LoadDocument(form, pdf, TempFolder());
-			Assert.Equal(0, Answering(DialogResult.OK, () => form.TSBsave_Click(null, null)));
+			// The second save replaces the document that the first one wrote.
+			Assert.Equal(0, Answering(DialogResult.OK, () => { form.TSBsave_Click(null, null); form.TSBsave_Click(null, null); }));
+			Assert.Single(Directory.GetFiles(Path.GetDirectoryName(SharedState.PayloadPath)));
 
 			byte[] saved = File.ReadAllBytes(SharedState.PayloadPath);
 			Assert.StartsWith(Header, Encoding.Unicode.GetString(saved, 0, 137006));
@@ -38,6 +40,8 @@ public class ProtectedDocumentTests
 			LoadDocument(form, MakePdf(1), folder);
 			Answering(DialogResult.OK, () => form.TSBsave_Click(null, null));
 			Assert.True((bool)Call(form, "ReadingTheIssueFile"));
+			using (new FileStream(SharedState.PayloadPath, FileMode.Open, FileAccess.Read, FileShare.Read))	// another program reads it and lets nobody write
+				Assert.Equal(0, Answering(DialogResult.OK, () => Assert.True((bool)Call(form, "ReadingTheIssueFile"))));
 
 			SharedState.PayloadPath = Path.Combine(folder, "plain.pdf");
 			File.WriteAllBytes(SharedState.PayloadPath, MakePdf(1));

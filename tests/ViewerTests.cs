@@ -134,6 +134,14 @@ public class ViewerTests : IDisposable
 		Assert.True(form.TSBclose.Enabled);
 		Assert.True(form._doc.IsModified());
 
+		// The document's folder is gone: the save fails, and the document stays open with its changes.
+		string folder = Path.GetDirectoryName(path);
+		Directory.Move(folder, folder + ".away");
+		Assert.Equal(2, Answering(DialogResult.Yes, form.TSBclose.PerformClick));
+		Assert.True(form.TSBclose.Enabled);
+		Assert.True(form._doc.IsModified());
+		Directory.Move(folder + ".away", folder);
+
 		Assert.Equal(1, Answering(DialogResult.Yes, form.TSBclose.PerformClick));
 		Assert.False(form.TSBclose.Enabled);
 		Assert.True(new FileInfo(path).Length > 137006);

@@ -66,6 +66,7 @@ namespace WelviLio
 		private Panel panel1;
 		private Button button1;
 		private BackgroundWorker backgroundWorker1;
+		private bool saveFailed;	//set by the last save
 		private Panel panel2;
 		private Label label2;
 
@@ -142,7 +143,7 @@ namespace WelviLio
 			string[] args = System.Environment.GetCommandLineArgs();
 			for (int i = 1; i < args.Length; i++)
 			{
-				FileName += args[i].Trim();
+				FileName = (FileName + " " + args[i].Trim()).Trim();
 			}
 
 			if (FileName.Length > 2)
@@ -278,7 +279,7 @@ namespace WelviLio
 							pdftron.PDFNet.Initialize();
 
 							//loading the new PDF
-							byte[] buffer = SharedState.DecryptedBuffer.GetBuffer();
+							byte[] buffer = SharedState.DecryptedBuffer.ToArray();
 							_doc = new pdftron.PDF.PDFDoc(buffer, buffer.Length);
 
 							//SetDoc() makes the specified pdf to be loaded in.
@@ -288,15 +289,15 @@ namespace WelviLio
 								{
 									bool result = pdfViewCtrl1.SetDoc(_doc);
 									enableTools();
+									TSLpage.Text = "of " + _doc.GetPageCount(); //This calculates the number of pages and the labels it.
 								}));
 							}
 							else
 							{
 								bool result = pdfViewCtrl1.SetDoc(_doc);
 								enableTools();
+								TSLpage.Text = "of " + _doc.GetPageCount(); //This calculates the number of pages and the labels it.
 							}
-
-							TSLpage.Text = "of " + _doc.GetPageCount(); //This calculates the number of pages and the labels it.
 							return true;
 						}
 						catch
@@ -433,7 +434,7 @@ namespace WelviLio
 			pdfViewCtrl1.Focus();
 			pdfViewCtrl1.ShowNavToolbar(true);
 
-			this.Text = SharedState.StatusText.Remove(SharedState.StatusText.LastIndexOf('.'));
+			this.Text = Path.GetFileNameWithoutExtension(SharedState.StatusText);
 		}
 
 		//Saving the file
@@ -465,50 +466,54 @@ namespace WelviLio
 				// ENCRYPTION
 				UnicodeEncoding encoding = new UnicodeEncoding();
 				int bufferSize = 137006;
-				string outFile = SharedState.PayloadPath;
-				FileStream fsOut = new FileStream(outFile, FileMode.Create);
-
-				// Convert the labels string to a byte array, it fills the header at the start of the outputted file
-				byte[] data = encoding.GetBytes(SharedState.UserName);
-				if (data.Length >= bufferSize)
+				string outFile = SharedState.PayloadPath + ".tmp";	//the document is replaced only once this file is whole
+				using (FileStream fsOut = new FileStream(outFile, FileMode.Create))
 				{
-					// Write the part of the string that fits into the header
-					fsOut.Write(data, 0, bufferSize);
-				}
-				else
-				{
-					// Write the string to the file and fill the rest of the header
-					fsOut.Write(data, 0, data.Length);
-					for (int i = data.Length; i < bufferSize; i++)
+					// Convert the labels string to a byte array, it fills the header at the start of the outputted file
+					byte[] data = encoding.GetBytes(SharedState.UserName);
+					if (data.Length >= bufferSize)
 					{
-						fsOut.WriteByte((Byte)0);	//Zero Bytes
+						// Write the part of the string that fits into the header
+						fsOut.Write(data, 0, bufferSize);
+					}
+					else
+					{
+						// Write the string to the file and fill the rest of the header
+						fsOut.Write(data, 0, data.Length);
+						for (int i = data.Length; i < bufferSize; i++)
+						{
+							fsOut.WriteByte((Byte)0);	//Zero Bytes
+						}
 					}
 				}
-				fsOut.Close();
 
 				//Encryption Section of the Sofware
 				byte[] salt2 = encoding.GetBytes(salt);
-				FileStream fsCrypt = new FileStream(outFile, FileMode.Append);
 				RijndaelManaged RMCrypto = new RijndaelManaged();
-				CryptoStream cs = new CryptoStream(fsCrypt, RMCrypto.CreateEncryptor(new SHA256Managed().ComputeHash(salt2), new MD5CryptoServiceProvider().ComputeHash(salt2)), CryptoStreamMode.Write);
-
-				MemoryStream ms = new MemoryStream();
-				_doc.Save(ms, pdftron.SDF.SDFDoc.SaveOptions.e_remove_unused);
-
-				ms.Seek(0, SeekOrigin.Begin);
-				int data2;
-				while ((data2 = ms.ReadByte()) != -1)
+				using (FileStream fsCrypt = new FileStream(outFile, FileMode.Append))
+				using (CryptoStream cs = new CryptoStream(fsCrypt, RMCrypto.CreateEncryptor(new SHA256Managed().ComputeHash(salt2), new MD5CryptoServiceProvider().ComputeHash(salt2)), CryptoStreamMode.Write))
 				{
-					cs.WriteByte((Byte)data2);
-				}
-				ms.WriteTo(SharedState.DecryptedBuffer);	//writing the file
+					MemoryStream ms = new MemoryStream();
+					_doc.Save(ms, pdftron.SDF.SDFDoc.SaveOptions.e_remove_unused);
 
-				ms.Close();
-				cs.Close();
-				fsCrypt.Close();
+					ms.Seek(0, SeekOrigin.Begin);
+					int data2;
+					while ((data2 = ms.ReadByte()) != -1)
+					{
+						cs.WriteByte((Byte)data2);
+					}
+					ms.WriteTo(SharedState.DecryptedBuffer);	//writing the file
+
+					ms.Close();
+				}
+
+				if (File.Exists(SharedState.PayloadPath)) File.Replace(outFile, SharedState.PayloadPath, null);
+				else File.Move(outFile, SharedState.PayloadPath);
+				saveFailed = false;
 			}
 			catch
 			{
+				saveFailed = true;
 				DialogResult result = MessageBox.Show("Error Saving the file. \n", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
 			}
 		}
@@ -541,7 +546,10 @@ namespace WelviLio
 						dr = DialogResult.Cancel; return dr;
 					}
 					else if (dr == DialogResult.Yes)
+					{
 						TSBsave_Click(null, null);  //Contains the save function
+						if (saveFailed) return DialogResult.Cancel;	//the document stays open with its changes
+					}
 				}
 
 				//Clean a lot of codes
@@ -571,7 +579,7 @@ namespace WelviLio
 
 			try
 			{
-				FileStream fsIn = new FileStream(SharedState.PayloadPath, FileMode.Open);
+				FileStream fsIn = new FileStream(SharedState.PayloadPath, FileMode.Open, FileAccess.Read);
 				byte[] data = new byte[bufferSize];
 				int bytesRead = fsIn.Read(data, 0, bufferSize);
 				char[] charset = encoding.GetChars(data);	//convert all of the bytes to a char set
