@@ -24,6 +24,7 @@ namespace WelviLio
 
 		//Global Variables for Sending Data
 		private int Version = 2;
+		private bool saveFailed;	//true when the last save failed
 		private ToolStrip toolStrip1;
 		private ToolStrip toolStrip2;
 		public ToolStripButton TSBopenfile;
@@ -66,7 +67,6 @@ namespace WelviLio
 		private Panel panel1;
 		private Button button1;
 		private BackgroundWorker backgroundWorker1;
-		private bool saveFailed;	//set by the last save
 		private Panel panel2;
 		private Label label2;
 
