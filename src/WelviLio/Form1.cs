@@ -691,7 +691,7 @@ namespace WelviLio
 		{
 			try
 			{
-				if (e.KeyValue == 13)
+				if (e.KeyCode == Keys.Enter)
 				{     //Enter key
 					pdfViewCtrl1.SetCurrentPage(Convert.ToInt32(TSTBcurrPage.Text.Trim()));
 				}
@@ -739,7 +739,7 @@ namespace WelviLio
 		{
 			try
 			{
-				if (e.KeyValue == 13)
+				if (e.KeyCode == Keys.Enter)
 				{  //Enter Key
 					string teststr = TSCBzoomin.Text.ToString().Trim();
 					teststr = teststr.Replace("%", "");
