@@ -111,7 +111,7 @@ namespace WelviLio
 			}
 			catch (Exception eMessage)               //An Exception to see the problems in retriving data we are trying to retrieve
 			{
-				DialogResult res = MessageBox.Show("Error in retrieving the harddrive ID \n" + eMessage.ToString(), "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
+				MessageBox.Show("Error in retrieving the harddrive ID \n" + eMessage.ToString(), "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
 				Environment.Exit(1);
 			}
 
@@ -121,7 +121,7 @@ namespace WelviLio
 			}
 			catch (Exception eMessage)               //An Exception to see the problems in retriving data we are trying to retrieve
 			{
-				DialogResult res = MessageBox.Show("Error in negotiating registery keys license \n" + eMessage.ToString(), "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
+				MessageBox.Show("Error in negotiating registery keys license \n" + eMessage.ToString(), "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
 				Environment.Exit(1);
 			}
 
@@ -337,7 +337,7 @@ namespace WelviLio
 			}
 			catch (Exception eMessage)
 			{
-				DialogResult result = MessageBox.Show("Error in opening in Trying to open New wiondow: \n" + eMessage.ToString(), "Error", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+				MessageBox.Show("Error in opening in Trying to open New wiondow: \n" + eMessage.ToString(), "Error", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
 			}
 		}
 
@@ -482,7 +482,7 @@ namespace WelviLio
 						fsOut.Write(data, 0, data.Length);
 						for (int i = data.Length; i < bufferSize; i++)
 						{
-							fsOut.WriteByte((Byte)0);	//Zero Bytes
+							fsOut.WriteByte(0);	//Zero Bytes
 						}
 					}
 				}
@@ -514,14 +514,14 @@ namespace WelviLio
 			catch
 			{
 				saveFailed = true;
-				DialogResult result = MessageBox.Show("Error Saving the file. \n", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+				MessageBox.Show("Error Saving the file. \n", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
 			}
 		}
 
 		//Closing the file and prompting the user to decide if they want to save or not
 		private void TSBclose_Click(object sender, System.EventArgs e)
 		{
-			DialogResult doNotSave = doNotSaveFuncMDIParent();
+			doNotSaveFuncMDIParent();
 		}
 
 		//Checks if you want to save or not when the document is altered
@@ -543,7 +543,7 @@ namespace WelviLio
 					// If the user chooses "Cancel" in the above dialog, keep the document open.
 					if (dr == DialogResult.Cancel)
 					{
-						dr = DialogResult.Cancel; return dr;
+						return dr;
 					}
 					else if (dr == DialogResult.Yes)
 					{
@@ -581,7 +581,7 @@ namespace WelviLio
 			{
 				FileStream fsIn = new FileStream(SharedState.PayloadPath, FileMode.Open, FileAccess.Read);
 				byte[] data = new byte[bufferSize];
-				int bytesRead = fsIn.Read(data, 0, bufferSize);
+				fsIn.Read(data, 0, bufferSize);
 				char[] charset = encoding.GetChars(data);	//convert all of the bytes to a char set
 				SharedState.UserName = new string(charset);
 				fsIn.Close();	//closing the file stream
@@ -600,7 +600,7 @@ namespace WelviLio
 			// If for an unexpected reason the file content is not here program exits
 			if (!(Label.Equals("/2a0ifqd105adkva")))	//Failure: Exits the program
 			{
-				DialogResult res = MessageBox.Show("Reading the file content Error");
+				MessageBox.Show("Reading the file content Error");
 				return false;
 			}
 			else	//Successfully completed takes the file and executes
@@ -741,7 +741,7 @@ namespace WelviLio
 			{
 				if (e.KeyCode == Keys.Enter)
 				{  //Enter Key
-					string teststr = TSCBzoomin.Text.ToString().Trim();
+					string teststr = TSCBzoomin.Text.Trim();
 					teststr = teststr.Replace("%", "");
 					pdfViewCtrl1.SetZoom(Convert.ToDouble(teststr) / 100);
 					TSCBzoomin.Text = teststr + "%";
@@ -775,7 +775,7 @@ namespace WelviLio
 
 				else
 				{
-					string teststr = TSCBzoomin.Text.ToString().Trim();
+					string teststr = TSCBzoomin.Text.Trim();
 					teststr = teststr.Replace("%", "");
 					pdfViewCtrl1.SetZoom(Convert.ToDouble(teststr) / 100);
 					TSCBzoomin.Text = teststr + "%";
@@ -883,7 +883,7 @@ namespace WelviLio
 			byte[] buffer = SharedState.DecryptedBuffer.GetBuffer();
 			_doc = new pdftron.PDF.PDFDoc(buffer, buffer.Length);
 
-			bool result = pdfViewCtrl1.SetDoc(_doc);
+			pdfViewCtrl1.SetDoc(_doc);
 			enableTools();
 
 			TSLpage.Text = "of " + _doc.GetPageCount(); //This calculates the number of pages and the labels it.
