@@ -36,9 +36,9 @@ namespace AppCore
 
     private static void OnUnhandledException(object sender, UnhandledExceptionEventArgs e)
     {
-      Exception exception1 = (Exception)e.ExceptionObject;
+      Exception exception = (Exception)e.ExceptionObject;
       // Shows a text from the pool followed by the full exception text, including its stack trace.
-      MessageBox.Show(EncodedStrings.GetString(8042) + exception1.ToString());
+      MessageBox.Show(EncodedStrings.GetString(8042) + exception.ToString());
     }
 
 

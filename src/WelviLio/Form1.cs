@@ -488,19 +488,19 @@ namespace WelviLio
 				}
 
 				//Encryption Section of the Sofware
-				byte[] salt2 = encoding.GetBytes(salt);
+				byte[] saltBytes = encoding.GetBytes(salt);
 				RijndaelManaged RMCrypto = new RijndaelManaged();
 				using (FileStream fsCrypt = new FileStream(outFile, FileMode.Append))
-				using (CryptoStream cs = new CryptoStream(fsCrypt, RMCrypto.CreateEncryptor(new SHA256Managed().ComputeHash(salt2), new MD5CryptoServiceProvider().ComputeHash(salt2)), CryptoStreamMode.Write))
+				using (CryptoStream cs = new CryptoStream(fsCrypt, RMCrypto.CreateEncryptor(new SHA256Managed().ComputeHash(saltBytes), new MD5CryptoServiceProvider().ComputeHash(saltBytes)), CryptoStreamMode.Write))
 				{
 					MemoryStream ms = new MemoryStream();
 					_doc.Save(ms, pdftron.SDF.SDFDoc.SaveOptions.e_remove_unused);
 
 					ms.Seek(0, SeekOrigin.Begin);
-					int data2;
-					while ((data2 = ms.ReadByte()) != -1)
+					int pdfByte;
+					while ((pdfByte = ms.ReadByte()) != -1)
 					{
-						cs.WriteByte((Byte)data2);
+						cs.WriteByte((Byte)pdfByte);
 					}
 					ms.WriteTo(SharedState.DecryptedBuffer);	//writing the file
 
@@ -741,10 +741,10 @@ namespace WelviLio
 			{
 				if (e.KeyCode == Keys.Enter)
 				{  //Enter Key
-					string teststr = TSCBzoomin.Text.Trim();
-					teststr = teststr.Replace("%", "");
-					pdfViewCtrl1.SetZoom(Convert.ToDouble(teststr) / 100);
-					TSCBzoomin.Text = teststr + "%";
+					string zoomText = TSCBzoomin.Text.Trim();
+					zoomText = zoomText.Replace("%", "");
+					pdfViewCtrl1.SetZoom(Convert.ToDouble(zoomText) / 100);
+					TSCBzoomin.Text = zoomText + "%";
 				}
 			}
 			catch
@@ -775,10 +775,10 @@ namespace WelviLio
 
 				else
 				{
-					string teststr = TSCBzoomin.Text.Trim();
-					teststr = teststr.Replace("%", "");
-					pdfViewCtrl1.SetZoom(Convert.ToDouble(teststr) / 100);
-					TSCBzoomin.Text = teststr + "%";
+					string zoomText = TSCBzoomin.Text.Trim();
+					zoomText = zoomText.Replace("%", "");
+					pdfViewCtrl1.SetZoom(Convert.ToDouble(zoomText) / 100);
+					TSCBzoomin.Text = zoomText + "%";
 				}
 
 			}
