@@ -44,8 +44,8 @@ internal static class TestSupport
 	internal static void LoadDocument(Form1 form, byte[] pdf, string folder)
 	{
 		SharedState.PayloadPath = Path.Combine(folder, "sample.olr");
-		SharedState.StatusText = "sample.olr";
-		SharedState.UserName = Header;
+		SharedState.DocumentName = "sample.olr";
+		SharedState.DocumentHeader = Header;
 		SharedState.ProductCode = ProductCode;
 		SharedState.DecryptedBuffer = new MemoryStream();
 		form._doc = new pdftron.PDF.PDFDoc(pdf, pdf.Length);

@@ -8,8 +8,8 @@ namespace AppCore
 	internal static class SharedState
 	{
 		internal static string PayloadPath;
-		internal static string StatusText;
-		internal static string UserName;
+		internal static string DocumentName;
+		internal static string DocumentHeader;
 		internal static string LicenseKey;
 		internal static string ProductCode;
 		internal static MemoryStream DecryptedBuffer = new MemoryStream();

@@ -151,7 +151,7 @@ namespace WelviLio
 				openFileDialog1.FileName = FileName;
 
 				SharedState.PayloadPath = openFileDialog1.FileName;
-				SharedState.StatusText = openFileDialog1.SafeFileName;
+				SharedState.DocumentName = openFileDialog1.SafeFileName;
 				if (!ReadingTheIssueFile()) return;  //Checks if the file is what we are expecting it to be
 				if (!OpenFile())
 					OpeningTheWindow();//Opens my PDF Viewer
@@ -434,7 +434,7 @@ namespace WelviLio
 			pdfViewCtrl1.Focus();
 			pdfViewCtrl1.ShowNavToolbar(true);
 
-			this.Text = Path.GetFileNameWithoutExtension(SharedState.StatusText);
+			this.Text = Path.GetFileNameWithoutExtension(SharedState.DocumentName);
 		}
 
 		//Saving the file
@@ -470,7 +470,7 @@ namespace WelviLio
 				using (FileStream fsOut = new FileStream(outFile, FileMode.Create))
 				{
 					// Convert the labels string to a byte array, it fills the header at the start of the outputted file
-					byte[] data = encoding.GetBytes(SharedState.UserName);
+					byte[] data = encoding.GetBytes(SharedState.DocumentHeader);
 					if (data.Length >= bufferSize)
 					{
 						// Write the part of the string that fits into the header
@@ -537,7 +537,7 @@ namespace WelviLio
 				// If the document contains unsaved changes, figure out if user wants to save them or not
 				if (_doc.IsModified())
 				{
-					dr = MessageBox.Show("Do you want to save changes to " + SharedState.StatusText + "?",
+					dr = MessageBox.Show("Do you want to save changes to " + SharedState.DocumentName + "?",
 						  "OLRPDFViewer", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
 
 					// If the user chooses "Cancel" in the above dialog, keep the document open.
@@ -583,7 +583,7 @@ namespace WelviLio
 				byte[] data = new byte[bufferSize];
 				fsIn.Read(data, 0, bufferSize);
 				char[] charset = encoding.GetChars(data);	//convert all of the bytes to a char set
-				SharedState.UserName = new string(charset);
+				SharedState.DocumentHeader = new string(charset);
 				fsIn.Close();	//closing the file stream
 			}
 			catch
@@ -592,7 +592,7 @@ namespace WelviLio
 				return false;
 			}
 
-			string Contents = SharedState.UserName;
+			string Contents = SharedState.DocumentHeader;
 
 			string[] Keys = Contents.Split(new string[] { "~BREAKFASTDINNER!" }, StringSplitOptions.None);
 			string Label = Keys[0].Replace("~LABELS~", "").Trim();
@@ -646,7 +646,7 @@ namespace WelviLio
 					return false; // thats ok
 
 				SharedState.PayloadPath = openFileDialog1.FileName;
-				SharedState.StatusText = openFileDialog1.SafeFileName;
+				SharedState.DocumentName = openFileDialog1.SafeFileName;
 			}
 			catch
 			{
