@@ -38,13 +38,24 @@ namespace AppCore
 		{
 			int bufferSize = 137006;
 			byte[] salt = new UnicodeEncoding().GetBytes(productCode + "34561cgjhvvvvv");
-			RijndaelManaged RMCrypto = new RijndaelManaged();
+			RijndaelManaged RMCrypto = DocumentCipher(salt);
 			using (FileStream fsIn = new FileStream(SharedState.PayloadPath, FileMode.Open, FileAccess.Read))
 			{
 				fsIn.Seek(bufferSize, SeekOrigin.Begin);
-				CryptoStream cs = new CryptoStream(fsIn, RMCrypto.CreateDecryptor(new SHA256Managed().ComputeHash(salt), new MD5CryptoServiceProvider().ComputeHash(salt)), CryptoStreamMode.Read);
+				CryptoStream cs = new CryptoStream(fsIn, RMCrypto.CreateDecryptor(), CryptoStreamMode.Read);
 				cs.CopyTo(SharedState.DecryptedBuffer);
 			}
+		}
+
+		///<summary>
+		/// the AES cipher of a protected document: its key is the SHA-256 and its IV the MD5 of the salt
+		///</summary>
+		internal static RijndaelManaged DocumentCipher(byte[] salt)
+		{
+			RijndaelManaged cipher = new RijndaelManaged();
+			cipher.Key = new SHA256Managed().ComputeHash(salt);
+			cipher.IV = new MD5CryptoServiceProvider().ComputeHash(salt);
+			return cipher;
 		}
 	}
 }

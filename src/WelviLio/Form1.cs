@@ -489,9 +489,9 @@ namespace WelviLio
 
 				//Encryption Section of the Sofware
 				byte[] saltBytes = encoding.GetBytes(salt);
-				RijndaelManaged RMCrypto = new RijndaelManaged();
+				RijndaelManaged RMCrypto = LicenseCodeGenerator.DocumentCipher(saltBytes);
 				using (FileStream fsCrypt = new FileStream(outFile, FileMode.Append))
-				using (CryptoStream cs = new CryptoStream(fsCrypt, RMCrypto.CreateEncryptor(new SHA256Managed().ComputeHash(saltBytes), new MD5CryptoServiceProvider().ComputeHash(saltBytes)), CryptoStreamMode.Write))
+				using (CryptoStream cs = new CryptoStream(fsCrypt, RMCrypto.CreateEncryptor(), CryptoStreamMode.Write))
 				{
 					MemoryStream ms = new MemoryStream();
 					_doc.Save(ms, pdftron.SDF.SDFDoc.SaveOptions.e_remove_unused);
