@@ -28,6 +28,7 @@ namespace pdftron
 		public class PDFDoc : IDisposable
 		{
 			private byte[] bytes = new byte[0];
+			private int pageCount;
 			private bool modified;
 
 			public PDFDoc()
@@ -41,13 +42,14 @@ namespace pdftron
 					throw new ArgumentException("Not a PDF document");
 				bytes = new byte[size];
 				Array.Copy(buf, bytes, size);
+				string text = Encoding.GetEncoding("iso-8859-1").GetString(bytes);
+				pageCount = Regex.Matches(text, @"/Type\s*/Page(?![A-Za-z])").Count;
 			}
 
-			/// <summary>The number of page objects (/Type /Page, not /Pages).</summary>
+			/// <summary>The number of page objects (/Type /Page, not /Pages), counted when the document was made.</summary>
 			public int GetPageCount()
 			{
-				string text = Encoding.GetEncoding("iso-8859-1").GetString(bytes);
-				return Regex.Matches(text, @"/Type\s*/Page(?![A-Za-z])").Count;
+				return pageCount;
 			}
 
 			public bool IsModified()
@@ -69,6 +71,7 @@ namespace pdftron
 			public void Close()
 			{
 				bytes = new byte[0];
+				pageCount = 0;
 				modified = false;
 			}
 
